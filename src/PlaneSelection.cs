@@ -1,4 +1,3 @@
-using TSMain;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using TSMain;
 
 /// <summary>
 /// Loads the next build index and mirrors its progress on a slider.

@@ -23,7 +23,7 @@ public class TimeCalculation : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-	
+		level = PlayerPrefs.GetInt("level");
 	}
 	
 	// Update is called once per frame
@@ -58,8 +58,6 @@ public class TimeCalculation : MonoBehaviour
 			{
 				once = false;
 
-				// level is never assigned here, so it keeps the int default of 0 unless set
-				// elsewhere, and with 0 no case matches and BestTimeOfLevel stays 0.
 				switch (level)
 				{
 
