@@ -22,7 +22,7 @@ public class PlaneSelection : MonoBehaviour {
     /// <summary>
     /// One label per plane slot, so Count must stay below 8 for the label lookup in Update.
     /// </summary>
-    private string[] PlaneNames = { "C-130", "Dassault\nFalcon 10", "Passenger\nPlane", "Bf 110", "Dornier\nDo7", "Corsair", "WorldWar \n D-47", "Hercules" };
+    public static string[] PlaneNames = { "C-130", "Dassault\nFalcon 10", "Passenger\nPlane", "Bf 110", "Dornier\nDo7", "Corsair", "WorldWar \n D-47", "Hercules" };
 
     private int Count;
 

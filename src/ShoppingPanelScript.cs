@@ -32,13 +32,31 @@ public class ShoppingPanelScript : MonoBehaviour {
     {
     }
 
+    /// <summary>
+    /// Steps to the next of the eight planes and wraps to the first, as PlaneSelection does.
+    /// </summary>
     public void NextPlane()
     {
-
+        if (Count < PricesPlane.Length - 1)
+            Count++;
+        else
+            Count = 0;
+        ShowPlane();
     }
 
     public void PreviousPlane()
     {
+        if (Count > 0)
+            Count--;
+        else
+            Count = PricesPlane.Length - 1;
+        ShowPlane();
+    }
+
+    private void ShowPlane()
+    {
+        PlaneNameLabel.text = PlaneSelection.PlaneNames[Count];
+        PriceTag.text = PricesPlane[Count].ToString();
     }
 
 
@@ -62,6 +80,18 @@ public class ShoppingPanelScript : MonoBehaviour {
                     break;
                 case 3:
                     PlayerPrefs.SetString("Plane4Available", "true");
+                    break;
+                case 4:
+                    PlayerPrefs.SetString("Plane5Available", "true");
+                    break;
+                case 5:
+                    PlayerPrefs.SetString("Plane6Available", "true");
+                    break;
+                case 6:
+                    PlayerPrefs.SetString("Plane7Available", "true");
+                    break;
+                case 7:
+                    PlayerPrefs.SetString("Plane8Available", "true");
                     break;
                 default:
                     break;
