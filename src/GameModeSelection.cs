@@ -166,7 +166,7 @@ public class GameModeSelection : MonoBehaviour
 
 	private void CreateEffect()
 	{
-		Object.Instantiate(Ressurection, PlayerPosition + new Vector3(0f, 1f, 0f), new Quaternion(0f, 0f, 0f, 0f));
+		Object.Instantiate(Ressurection, PlayerPosition + new Vector3(0f, 1f, 0f), Quaternion.identity);
 	}
 
 	/// <summary>

@@ -14,12 +14,12 @@ public class SteeringControlSelection : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Runs on every scene load, so the stored choice resets to Buttons each time this scene
-        // opens.
-        ButtonOn.SetActive(true);
-        SteerOn.SetActive(false);
-        TiltOn.SetActive(false);
-        PlayerPrefs.SetString("SteerControl", "Buttons");
+        // Runs on every scene load and shows the stored choice; with none stored yet it is Buttons.
+        string steerControl = PlayerPrefs.GetString("SteerControl", "Buttons");
+        ButtonOn.SetActive(steerControl == "Buttons");
+        SteerOn.SetActive(steerControl == "Steering");
+        TiltOn.SetActive(steerControl == "Tilt");
+        PlayerPrefs.SetString("SteerControl", steerControl);
     }
 
     // Update is called once per frame

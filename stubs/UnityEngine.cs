@@ -385,7 +385,9 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) => values[key] = value;
 
-		public static string GetString(string key) => values.TryGetValue(key, out object value) && value is string text ? text : "";
+		public static string GetString(string key) => GetString(key, "");
+
+		public static string GetString(string key, string defaultValue) => values.TryGetValue(key, out object value) && value is string text ? text : defaultValue;
 
 		public static void SetString(string key, string value) => values[key] = value;
 

@@ -346,6 +346,14 @@ public class MenuTests : GameTest
 		Assert.Equal("Steering", PlayerPrefs.GetString("SteerControl"));
 		Assert.True(steering.SteerOn.activeSelf);
 		Assert.False(steering.TiltOn.activeSelf);
+		SteeringControlSelection reopened = Scenes.Add<SteeringControlSelection>("Reopened");
+		reopened.ButtonOn = steering.ButtonOn;
+		reopened.TiltOn = steering.TiltOn;
+		reopened.SteerOn = steering.SteerOn;
+		Frames();
+		Assert.Equal("Steering", PlayerPrefs.GetString("SteerControl"));
+		Assert.True(steering.SteerOn.activeSelf);
+		Assert.False(steering.ButtonOn.activeSelf);
 		steering.back();
 		Assert.False(steering.SettingsPanel.activeSelf);
 		Assert.Equal("Buttons", ChangeSteerType.ControlType);
